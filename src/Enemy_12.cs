@@ -1,0 +1,78 @@
+using UnityEngine;
+
+/// <summary>
+/// Sweeps toward negative x until x reaches -3, then turns to drift back and advance toward
+/// negative z.
+/// </summary>
+public class Enemy_12 : MonoBehaviour
+{
+
+    public GameObject bullet;
+    public GameObject effect00, effect01, effect02, effect03;
+    public float cnt = 0;
+    private int _cnt;
+
+    public int hp = 20;
+    public int _score = 200;
+    Vector3 vec = Vector3.zero;
+
+    // Use this for initialization
+    void Start()
+    {
+        vec.x = -0.04f;
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+
+        // Repeating this while x stays at or below -3 sets the same values, so the turn happens
+        // once.
+        if ((double)transform.position.x <= -3f)
+        {
+            vec.x = 0.01f;
+            vec.z = -0.02f; ;
+        }
+        // From x 0 the sweep takes 75 frames at 0.04 per frame.
+        transform.position += vec;
+
+    }
+    void OnTriggerEnter(Collider col)
+    {
+
+        if (col.gameObject.CompareTag("Player_Bullet"))
+        {
+            var s = col.GetComponent<Bullet>();
+            Instantiate(effect00, transform.position, transform.rotation);
+            hp = hp - s.Damege;
+            Destroy(col.gameObject);
+
+        }
+        if (col.gameObject.CompareTag("Bomb"))
+        {
+            var s = col.GetComponent<Bigban>();
+            if (Bigban.Dec == true)
+            {
+                hp = hp - s.Damege;
+            }
+
+        }
+        if (col.gameObject.CompareTag("Player_Slash"))
+        {
+            var s = col.GetComponent<Slash>();
+            Instantiate(effect01, transform.position, transform.rotation);
+            Instantiate(effect02, transform.position, transform.rotation);
+            hp = hp - s.Damege;
+        }
+        if (hp <= 0)
+        {
+            Instantiate(effect03, transform.position, transform.rotation);
+            Player.score += _score;
+            Player._comb += 1;
+            Player._comb_cnt = 240;
+            Player.score += (int)(_score * (1 + (Player._comb_cnt / 100)));
+            Destroy(gameObject);
+        }
+    }
+}

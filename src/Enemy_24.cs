@@ -1,0 +1,105 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+
+/// <summary>
+/// Zig-zag enemy mirrored from Enemy_23: it drifts left first, then right, then left.
+/// </summary>
+public class Enemy_24 : MonoBehaviour {
+	public GameObject bullet;
+	public GameObject effect00;
+	public GameObject effect01;
+	public GameObject effect02;
+	public GameObject effect03;
+
+	public float cnt;
+	private float _cnt;
+	public int hp = 100;
+	public int _score = 350;
+
+	Vector3 vec = Vector3.zero;
+
+	void Start () {
+		vec.x = -0.02f;
+		vec.z = -0.02f;
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		if(120 <= _cnt && _cnt <= 180)
+		{
+			vec.x = 0;
+			vec.z = 0;
+		}
+		// No range covers 181 to 240, so the velocity stays at zero from the previous pause until
+		// 241.
+		if(241 <= _cnt && _cnt <= 300)
+		{
+			vec.x = 0.04f;
+			vec.z = -0.02f;
+		}
+		if(301 <= _cnt && _cnt <= 360)
+		{
+			vec.x = 0;
+			vec.z = 0;
+		}
+		// Resetting _cnt to 0 here sends the next frame back into the initial range, which keeps
+		// this dart velocity until 120.
+		if(361 <= _cnt && _cnt <= 421)
+		{
+			vec.x = -0.04f;
+			vec.z = -0.02f;
+			_cnt = 0;
+		}
+		_cnt += 2;
+		transform.position += vec;
+	}
+
+	void OnTriggerEnter(Collider col)
+	{
+		//弾に当たったら
+		if(col.gameObject.CompareTag("Player_Bullet"))
+		{
+			Bullet _bullet = col.GetComponent<Bullet>();
+			Instantiate(effect00,transform.position,transform.rotation);
+			hp -= _bullet.Damege;
+			Destroy(col.gameObject);
+		}
+
+		if(col.gameObject.CompareTag("Bomb"))
+		{
+			//ボム取得
+			Bigban _bigban = col.GetComponent<Bigban>();
+			//trueなら
+			if(Bigban.Dec == true)
+			{
+				//ダメージ
+				hp -= _bigban.Damege;
+			}
+		}
+
+		//攻撃に当たったら
+		if(col.gameObject.CompareTag("Player_Slash"))
+		{
+			//攻撃威力のアクセス
+			Slash _slash = col.GetComponent<Slash>();
+			Instantiate(effect01,transform.position,transform.rotation);
+			Instantiate(effect02,transform.position,transform.rotation);
+			hp -= _slash.Damege;
+		}
+
+		//HPが0以下なら
+		if(hp <= 0)
+		{
+			Instantiate(effect03,transform.position,transform.rotation);
+			// The base score is added, then a second bonus that uses the combo counter just set to
+			// 240.
+			Player.score += _score;
+			Player._comb++;
+			Player._comb_cnt = 240;
+			Player.score += (int)(_score * (1 + Player._comb_cnt / 100));
+			//この敵を破壊
+			Destroy(gameObject);
+		}
+	}
+}

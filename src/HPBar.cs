@@ -1,0 +1,23 @@
+using UnityEngine;
+
+public class HPBar: MonoBehaviour
+{
+ 
+	protected UISprite hpMeter;
+ 
+	// Use this for initialization
+	void Start()
+	{
+		hpMeter = GetComponent<UISprite>();
+	}
+ 
+	// Update is called once per frame
+	void Update()
+	{
+
+		int _HP00 = Player._HP;
+
+		// Dividing by 100f keeps the fraction, e.g. 40 HP gives 0.4.
+		hpMeter.fillAmount = _HP00 / 100f;
+	}
+}

@@ -1,0 +1,22 @@
+using UnityEngine;
+
+public class SlashBar: MonoBehaviour
+{
+ 
+	protected UISprite hpMeter;
+ 
+	// Use this for initialization
+	void Start()
+	{
+		hpMeter = GetComponent<UISprite>();
+	}
+ 
+	// Update is called once per frame
+	void Update()
+	{
+		int _HP00 = Player._Slash;
+
+		// Dividing by 300f keeps the fraction, e.g. 150 gives 0.5.
+		hpMeter.fillAmount = _HP00 / 300f;
+	}
+}
