@@ -6,7 +6,7 @@ public class Result : MonoBehaviour
 	// Use this for initialization
 	void Start ()
 	{
-	
+		label = GetComponent<UILabel>();
 	}
 	
 	// Update is called once per frame
