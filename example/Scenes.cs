@@ -151,7 +151,7 @@ public static class Scenes
 	{
 		GameObject wave = Prefab("Wave");
 		for (int i = 0; i < types.Length; i++)
-			Enemy(types[i], new Vector3((i - (types.Length - 1) / 2f) * 2.5f, 1f, 0f), wave);
+			Enemy(types[i], new Vector3((i - (types.Length - 1) / 2f) * 4f, 1f, 0f), wave);
 		return wave;
 	}
 
@@ -218,14 +218,14 @@ public static class Scenes
 	}
 
 	/// <summary>
-	/// Three damage zones behind the player: red (heavy) in the middle, 6 wide; blue (none) to its
+	/// Three damage zones behind the player: red (heavy) in the middle, 4 wide; blue (none) to its
 	/// left and yellow to its right, wide enough to catch enemies that drift sideways.
 	/// </summary>
 	static void DamageZones()
 	{
-		Zone("Zone_Blue", -33f, 60f, 0);
-		Zone("Zone_Red", 0f, 6f, 30);
-		Zone("Zone_Yellow", 33f, 60f, 10);
+		Zone("Zone_Blue", -32f, 60f, 0);
+		Zone("Zone_Red", 0f, 4f, 30);
+		Zone("Zone_Yellow", 32f, 60f, 10);
 	}
 
 	static void Zone(string name, float x, float width, int damage)
