@@ -65,10 +65,11 @@ public static class Commands
 
 	static void Press(string text, TextWriter output)
 	{
-		foreach (KeyValuePair<Rect, string> b in Engine.Buttons)
+		// Where two buttons share a caption, the one drawn last, which lies on top, is clicked.
+		int found = Engine.Buttons.FindLastIndex(b => b.Value == text);
+		if (found >= 0)
 		{
-			if (b.Value != text) continue;
-			Rect r = b.Key;
+			Rect r = Engine.Buttons[found].Key;
 			Engine.MousePosition = new Vector3(r.x + r.width / 2f, Screen.height - (r.y + r.height / 2f), 0f);
 			Click(0);
 			return;

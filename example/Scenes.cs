@@ -244,8 +244,8 @@ public static class Scenes
 		Add<Start_Pop>(Obj("Start_Pop", Vector3.zero));
 		GameObject deleteArea = Prefab("Delete_Area");
 		Add<Bigban>(deleteArea);
-		Box(deleteArea, 60f);
-		Add<Delete_Bullet>(Obj("Delete_Bullet", Vector3.zero)).delete_Area = deleteArea;
+		Box(deleteArea, 100f);
+		Add<Delete_Bullet>(Obj("Delete_Bullet", new Vector3(0f, 0f, 10f))).delete_Area = deleteArea;
 		Add<HPBar>(Sprite("HPBar", "HP").gameObject);
 		Add<BombBar>(Sprite("BombBar", "Bomb").gameObject);
 		Add<SlashBar>(Sprite("SlashBar", "Slash").gameObject);

@@ -1,0 +1,47 @@
+// Job 5: the enemy waves of every stage: each enemy class moves and fires in its pattern and,
+// killed, adds its score and combo, which lapses when no kill follows.
+using System.Collections.Generic;
+using UnityEngine;
+using Xunit;
+
+public class WaveTests : GameTest
+{
+	static readonly string[] turrets = { "Enemy", "Enemy_00", "Enemy_16", "Enemy_19", "Enemy_29", "Enemy_30" };
+
+	[Theory]
+	[InlineData("Stage_00")]
+	[InlineData("Stage_01")]
+	[InlineData("Stage_02")]
+	public void EveryEnemyMovesFiresAndScoresWithItsComboWhenBlasted(string stage)
+	{
+		Start(stage);
+		// All the stage's waves at once, in rows 10 apart; the emitter sends none.
+		Emitter emitter = Find("Emitter").GetComponent<Emitter>();
+		GameObject[] waves = emitter.waves;
+		emitter.waves = new GameObject[0];
+		Do("wait 1", "press Start");
+		for (int i = 0; i < waves.Length; i++) Object.Instantiate(waves[i], new Vector3(0f, 0f, 20f + 10f * i), Quaternion.identity);
+		var enemies = new Dictionary<GameObject, Vector3>();
+		foreach (GameObject go in Engine.Live())
+			if (go.CompareTag("Enemy")) enemies[go] = go.transform.position;
+		Do("wait 1", "wait 200");
+		Assert.True(Count("Effect_Boss(Clone)") > 0);
+		foreach (KeyValuePair<GameObject, Vector3> e in enemies)
+			Assert.True(System.Array.IndexOf(turrets, e.Key.name) >= 0 || e.Key.transform.position.ToString() != e.Value.ToString(), e.Key.name + " stood still");
+
+		GameObject blast = Find("Player").GetComponent<Player>().bomb.GetComponent<Bomb>().bigban;
+		foreach (GameObject enemy in enemies.Keys)
+		{
+			if (!enemy) continue;
+			int score = Player.score, combo = Player._comb;
+			Object.Instantiate(blast, enemy.transform.position, Quaternion.identity);
+			Do("wait 2");
+			Assert.False(enemy, enemy.name + " outlived the blast");
+			Assert.True(Player.score > score);
+			Assert.True(Player._comb > combo);
+		}
+		Assert.Equal(enemies.Count, Player._comb);
+		Do("wait 242");
+		Assert.Equal(0, Player._comb);
+	}
+}
