@@ -135,7 +135,7 @@ public static class Scenes
 	{
 		GameObject e = Obj(type.Name, position, "Enemy", wave);
 		e.transform.localRotation = Quaternion.Euler(0f, 180f, 0f);
-		Box(e, 2f);
+		Box(e, 2.5f);
 		Add<AudioSource>(e);
 		Component c = e.AddComponent(type);
 		Set(c, "bullet", enemyShot);
@@ -262,15 +262,15 @@ public static class Scenes
 		GameObject states = Obj("Game_States", Vector3.zero);
 		Game_States gs = Add<Game_States>(states);
 		GameObject boss = Prefab("Boss0" + n, "Enemy");
-		Box(boss, 3f);
+		Box(boss, 4f);
 		Component b = boss.AddComponent(Type.GetType("Boss0" + n + ", Game"));
 		Set(b, "bullet00", burst);
-		Set(b, "wave00", Wave(typeof(Enemy_01), typeof(Enemy_01)));
+		Set(b, "wave00", Wave(typeof(Enemy_01)));
 		Set(b, "effect00", effect0);
 		Set(b, "effect01", effect1);
 		Set(b, "effect02", effect0);
 		Set(b, "effect03", effect1);
-		Emitter emitter = Add<Emitter>(Obj("Emitter", new Vector3(0f, 0f, 20f)));
+		Emitter emitter = Add<Emitter>(Obj("Emitter", new Vector3(0f, 0f, 12f)));
 		emitter.boss = boss;
 		GameObject bar = Sprite("BossBar", "Boss").gameObject;
 		Add<BossGauge>(bar);
@@ -321,9 +321,9 @@ public static class Scenes
 	{
 		Play();
 		Add<Game_States>(Obj("Game_States", Vector3.zero));
-		Emitter_T emitter = Add<Emitter_T>(Obj("Emitter", new Vector3(0f, 0f, 20f)));
+		Emitter_T emitter = Add<Emitter_T>(Obj("Emitter", new Vector3(0f, 0f, 12f)));
 		emitter.waves = new[] { Wave(typeof(Enemy_01), typeof(Enemy_08)), Wave(typeof(Enemy_02), typeof(Enemy_03)) };
-		GameObject area = Obj("Cube_Create", new Vector3(0f, 1f, 20f));
+		GameObject area = Obj("Cube_Create", new Vector3(0f, 1f, 12f));
 		area.transform.localScale = new Vector3(6f, 1f, 2f);
 		Cube_Create create = Add<Cube_Create>(area);
 		create.pop_enemy = Enemy(typeof(Enemy_01), Vector3.zero, Prefab("Pop"));
@@ -349,7 +349,7 @@ public static class Scenes
 		Add<BomBar_T>(Sprite("BomBar_T", "Bomb").gameObject);
 		Add<Slash_Bar_T>(Sprite("Slash_Bar_T", "Slash").gameObject);
 		Add<Continue_T>(Obj("Continue_T", Vector3.zero));
-		Emitter_T emitter = Add<Emitter_T>(Obj("Emitter", new Vector3(0f, 0f, 20f)));
+		Emitter_T emitter = Add<Emitter_T>(Obj("Emitter", new Vector3(0f, 0f, 12f)));
 		emitter.waves = new[] { Wave(typeof(Enemy_01)), Wave(typeof(Enemy_02), typeof(Enemy_03)) };
 		DamageZones();
 	}

@@ -46,12 +46,12 @@ public class EndlessTests : GameTest
 		Do("wait 1");
 		Assert.Contains("label Hiscore: HISCORE:0", Show());
 
-		Start("Endless", "HiScoreE=1000\n");
-		ScoreLoad._HiscoreE = 1000;
+		Start("Endless", "HiScoreE=100000\n");
+		ScoreLoad._HiscoreE = 100000;
 		Do("wait 1", "press Start");
 		ShootDown("Enemy_08");
 		Player._HP = 0;
 		Do("wait 1", "press Title", "wait 1");
-		Assert.Equal(1000, PlayerPrefs.GetInt("HiScoreE"));
+		Assert.Equal(100000, PlayerPrefs.GetInt("HiScoreE"));
 	}
 }

@@ -1,10 +1,12 @@
-// Stand-in for NGUI's UISprite: a widget that shows one sprite of its atlas, filled by fillAmount
-// (0 to 1). The host prints the sprite's name and fill on `show`.
+// Stand-in for NGUI's UISprite: a widget that shows one sprite of its atlas, filled by fillAmount,
+// which is kept between 0 and 1. The host prints the sprite's name and fill on `show`.
 using UnityEngine;
 
 public class UISprite : MonoBehaviour
 {
 	public UIAtlas atlas;
 	public string spriteName = string.Empty;
-	public float fillAmount = 1f;
+	float fill = 1f;
+
+	public float fillAmount { get { return fill; } set { fill = Mathf.Clamp(value, 0f, 1f); } }
 }

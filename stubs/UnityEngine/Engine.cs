@@ -352,12 +352,11 @@ namespace UnityEngine
 
 		public static void Log(object message)
 		{
-			if (log == null) AppDomain.CurrentDomain.ProcessExit += (s, e) => log.Flush();
 			if (logPath != Engine.LogPath)
 			{
 				if (log != null) log.Dispose();
 				logPath = Engine.LogPath;
-				log = new StreamWriter(logPath, true);
+				log = new StreamWriter(logPath, true) { AutoFlush = true };
 			}
 			log.WriteLine(message);
 		}

@@ -189,7 +189,10 @@ namespace UnityEngine
 		public Renderer renderer { get { return gameObject.renderer; } }
 		public AudioSource audio { get { return gameObject.audio; } }
 
-		/// <summary>Copies what a clone starts with: the public fields, as the inspector holds them.</summary>
+		/// <summary>
+		/// Copies what a clone starts with, as the inspector holds it: the public fields, and the
+		/// public properties of the game's own classes.
+		/// </summary>
 		internal virtual void CopyTo(Component clone)
 		{
 			foreach (FieldInfo f in GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
@@ -197,6 +200,11 @@ namespace UnityEngine
 				object value = f.GetValue(this);
 				Array array = value as Array;
 				f.SetValue(clone, array != null ? array.Clone() : value);
+			}
+			foreach (PropertyInfo p in GetType().GetProperties(BindingFlags.Instance | BindingFlags.Public))
+			{
+				if (p.DeclaringType.Assembly != typeof(Component).Assembly && p.CanRead && p.CanWrite)
+					p.SetValue(clone, p.GetValue(this));
 			}
 		}
 	}
