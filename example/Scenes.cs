@@ -139,11 +139,17 @@ public static class Scenes
 		Add<AudioSource>(e);
 		Component c = e.AddComponent(type);
 		Set(c, "bullet", enemyShot);
+		HitEffects(c);
+		return e;
+	}
+
+	/// <summary>effect00 for a shot's hit, effect01 and effect02 for a slash's, effect03 for the kill.</summary>
+	static void HitEffects(Component c)
+	{
 		Set(c, "effect00", effect0);
 		Set(c, "effect01", effect1);
 		Set(c, "effect02", effect0);
 		Set(c, "effect03", effect1);
-		return e;
 	}
 
 	/// <summary>A wave prefab: the enemies are its children, side by side.</summary>
@@ -235,13 +241,15 @@ public static class Scenes
 		Add<Collider>(zone).size = new Vector3(width, 60f, 2f);
 	}
 
-	/// <summary>What every stage and Endless share: camera, player, states, start button, bars, score.</summary>
+	/// <summary>What every stage and Endless share: camera, player, start button, shot clearing, bars, labels, zones.</summary>
 	static void Play()
 	{
 		MainCamera();
 		Effects();
 		Player(false);
 		Add<Start_Pop>(Obj("Start_Pop", Vector3.zero));
+		// The area that clears enemy shots as a dialogue opens: Bigban's trigger destroys what is
+		// tagged Enemy_Bullet, and the area goes after five seconds.
 		GameObject deleteArea = Prefab("Delete_Area");
 		Add<Bigban>(deleteArea);
 		Box(deleteArea, 100f);
@@ -266,10 +274,7 @@ public static class Scenes
 		Component b = boss.AddComponent(Type.GetType("Boss0" + n + ", Game"));
 		Set(b, "bullet00", burst);
 		Set(b, "wave00", Wave(typeof(Enemy_01)));
-		Set(b, "effect00", effect0);
-		Set(b, "effect01", effect1);
-		Set(b, "effect02", effect0);
-		Set(b, "effect03", effect1);
+		HitEffects(b);
 		Emitter emitter = Add<Emitter>(Obj("Emitter", new Vector3(0f, 0f, 12f)));
 		emitter.boss = boss;
 		GameObject bar = Sprite("BossBar", "Boss").gameObject;

@@ -23,7 +23,7 @@ public class DamageTests : GameTest
 	}
 
 	[Fact]
-	public void ZoneDamageFollowsItsColourAndOnlyEnemiesCount()
+	public void BlueZoneRemovesAnEnemyWithoutDamageAndRedZoneTakesThirty()
 	{
 		Start("Stage_00");
 		Do("wait 1", "press Start");
