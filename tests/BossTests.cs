@@ -16,10 +16,7 @@ public class BossTests : GameTest
 		Do("wait 2");
 	}
 
-	static void ClickThrough(int state)
-	{
-		for (int i = 0; i < 40 && Game_States.sinkou == state; i++) Do("wait 60", "click");
-	}
+	static void ClickThrough(int state) { ClickThrough(() => Game_States.sinkou == state); }
 
 	[Fact]
 	public void Stage01BossOpensAndClosesWithDialogueThenClearsToStage02()

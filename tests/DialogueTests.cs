@@ -6,12 +6,7 @@ public class DialogueTests : GameTest
 {
 	static string Text(string label) { return Find(label).GetComponent<UILabel>().text; }
 
-	/// <summary>Clicks through a dialogue until the scene changes.</summary>
-	static void ClickThrough(string scene)
-	{
-		for (int i = 0; i < 100 && Engine.SceneName == scene; i++) Do("wait 40", "click");
-		Assert.NotEqual(scene, Engine.SceneName);
-	}
+	static void ClickThrough(string scene) { ClickThrough(() => Engine.SceneName == scene); }
 
 	[Fact]
 	public void OpeningTypesACharacterAFrameWaitsAtBClearsAtCAndLoadsStage00()
@@ -55,6 +50,7 @@ public class DialogueTests : GameTest
 		Player.score = 900;
 		ClickThrough("End");
 		Assert.Equal("Endhing", Engine.SceneName);
+		Do("wait 1");
 		Assert.Equal(900, PlayerPrefs.GetInt("HiScore"));
 		Start("Endhing");
 		Do("wait 9");

@@ -64,6 +64,17 @@ public abstract class GameTest : IDisposable
 		Assert.False(target, name + " still stands");
 	}
 
+	/// <summary>Clicks a dialogue on until it is over, up to the frame on which it ends.</summary>
+	protected static void ClickThrough(Func<bool> talking)
+	{
+		for (int i = 0; i < 40 && talking(); i++)
+		{
+			Do("click");
+			for (int f = 0; f < 60 && talking(); f++) Do("wait 1");
+		}
+		Assert.False(talking(), "the dialogue did not end");
+	}
+
 	public void Dispose()
 	{
 		Assert.Empty(Engine.Errors);

@@ -5,14 +5,9 @@ using Xunit;
 
 public class TutorialTests : GameTest
 {
-	/// <summary>Clicks through a lesson, up to the frame on which it ends.</summary>
 	static void ClickThrough(int state)
 	{
-		for (int i = 0; i < 40 && Game_States_T.sinkou == state; i++)
-		{
-			Do("click");
-			for (int f = 0; f < 60 && Game_States_T.sinkou == state; f++) Do("wait 1");
-		}
+		ClickThrough(() => Game_States_T.sinkou == state);
 		Assert.Equal(state + 1, Game_States_T.sinkou);
 	}
 
