@@ -70,11 +70,17 @@ namespace UnityEngine
 	{
 		public float fieldOfView = 60f;
 
-		Vector3 Direction(Vector3 screen)
+		/// <summary>Half the view's width and height at one unit in front of the camera.</summary>
+		Vector2 Extent()
 		{
 			float tan = (float)System.Math.Tan(fieldOfView * System.Math.PI / 360.0);
-			float aspect = (float)Screen.width / Screen.height;
-			return new Vector3((screen.x / Screen.width * 2f - 1f) * tan * aspect, (screen.y / Screen.height * 2f - 1f) * tan, 1f);
+			return new Vector2(tan * Screen.width / Screen.height, tan);
+		}
+
+		Vector3 Direction(Vector3 screen)
+		{
+			Vector2 e = Extent();
+			return new Vector3((screen.x / Screen.width * 2f - 1f) * e.x, (screen.y / Screen.height * 2f - 1f) * e.y, 1f);
 		}
 
 		/// <summary>The point at screen.z units in front of the camera under the screen pixel.</summary>
@@ -91,9 +97,8 @@ namespace UnityEngine
 		public Vector3 WorldToScreenPoint(Vector3 position)
 		{
 			Vector3 d = position - transform.position;
-			float tan = (float)System.Math.Tan(fieldOfView * System.Math.PI / 360.0);
-			float aspect = (float)Screen.width / Screen.height;
-			return new Vector3((d.x / d.z / (tan * aspect) + 1f) / 2f * Screen.width, (d.y / d.z / tan + 1f) / 2f * Screen.height, d.z);
+			Vector2 e = Extent();
+			return new Vector3((d.x / d.z / e.x + 1f) / 2f * Screen.width, (d.y / d.z / e.y + 1f) / 2f * Screen.height, d.z);
 		}
 	}
 
