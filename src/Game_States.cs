@@ -9,6 +9,7 @@ public class Game_States : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		sinkou = 0;
+		Emitter._boss_flag = 0;
 	}
 	
 	// Update is called once per frame

@@ -9,6 +9,11 @@ public class BossTests : GameTest
 	static void ReachBoss(string stage, params string[] enemies)
 	{
 		Start(stage);
+		ShootFirstWaveOnly(enemies);
+	}
+
+	static void ShootFirstWaveOnly(params string[] enemies)
+	{
 		Emitter emitter = Find("Emitter").GetComponent<Emitter>();
 		emitter.waves = new[] { emitter.waves[0] };
 		Do("wait 1", "press Start");
@@ -72,6 +77,19 @@ public class BossTests : GameTest
 		Assert.Contains("label ClearLogo: STAGE CLEAR", Show());
 		Do("press Next Stage", "wait 1");
 		Assert.Equal("Stage_01", Engine.SceneName);
+	}
+
+	[Fact]
+	public void LeavingABossForTheTitleStillBringsTheBossInTheNextRun()
+	{
+		ReachBoss("Stage_00", "Enemy_00", "Enemy_01", "Enemy");
+		Assert.NotNull(Find("Boss00(Clone)"));
+		Do("press Title", "wait 1", "press START", "wait 1");
+		ClickThrough(() => Engine.SceneName == "Start");
+		Assert.Equal("Stage_00", Engine.SceneName);
+		ShootFirstWaveOnly("Enemy_00", "Enemy_01", "Enemy");
+		Assert.NotNull(Find("Boss00(Clone)"));
+		Assert.Equal(4, Game_States.sinkou);
 	}
 
 	[Fact]
