@@ -287,7 +287,9 @@ public static class Scenes
 		Add<HiScore1>(Label("Label").gameObject);
 		if (n == 0)
 		{
-			emitter.waves = Waves(-1, 9);
+			// One more wave, two walkers that meet the red zone on either side of the player, so
+			// that a player who lets the walkers through loses.
+			emitter.waves = [.. Waves(-1, 9), Wave(typeof(Enemy_01), typeof(Enemy_01))];
 			Add<BossBar00>(bar);
 			Add<Result00>(result);
 			Add<Continue_00>(cont);

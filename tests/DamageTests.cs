@@ -38,14 +38,18 @@ public class DamageTests : GameTest
 	}
 
 	[Fact]
-	public void HpRunDownShowsGameOverAndContinueRestartsTheStageWithNoScore()
+	public void LettingTheWalkersThroughEndsInGameOverAndContinueRestartsTheStageWithNoScore()
 	{
-		Start("Stage_01");
+		Start("Stage_00");
 		Do("wait 1", "press Start");
-		ShootDown("Enemy_10");
-		Player._HP = 10;
-		GameObject.FindGameObjectWithTag("Enemy").transform.position = Find("Zone_Yellow").transform.position;
-		Do("wait 2");
+		ShootDown("Enemy_00");
+		ShootDown("Enemy");
+		// Enemy_04 and Enemy_05 go away from the player and would hold their waves.
+		for (int i = 0; i < 1000 && Game_States.sinkou != 8; i++)
+		{
+			foreach (string away in new[] { "Enemy_04", "Enemy_05" }) if (Find(away)) ShootDown(away);
+			Do("wait 10");
+		}
 		Assert.Equal(8, Game_States.sinkou);
 		string over = Show();
 		Assert.Contains("sprite HPBar: HP fill 0.00", over);
@@ -54,7 +58,7 @@ public class DamageTests : GameTest
 		Assert.Contains("button: Continue", over);
 		Assert.Contains("button: Title", over);
 		Do("press Continue", "wait 1");
-		Assert.Equal("Stage_01", Engine.SceneName);
+		Assert.Equal("Stage_00", Engine.SceneName);
 		Assert.Contains("label Score: SCORE:0", Show());
 		Assert.Equal(100, Player._HP);
 	}
