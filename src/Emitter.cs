@@ -3,7 +3,7 @@ using System.Collections;
 
 public class Emitter : MonoBehaviour {
 	/// <summary>
-	/// Static, so only one boss spawns per run until a result screen resets it to 0.
+	/// Static, so only one boss spawns per run until a stage's start or a result screen resets it to 0.
 	/// </summary>
 	public static int _boss_flag = 0;
 	
