@@ -53,9 +53,9 @@ public class Enemy_02 : MonoBehaviour {
 			Instantiate(effect03, transform.position, transform.rotation);
 			Player.score += _score;
 			Player._comb ++;
-			// The bonus uses the timer before reset; with 0 left it is 50, with 240 it is 170.
-			Player.score += (int)(_score * (1 + Player._comb_cnt / 100));
 			Player._comb_cnt = 240.0f;
+			// Timer set to 240 first, so the bonus is always 50 * 3.4 = 170.
+			Player.score += (int)(_score * (1 + Player._comb_cnt / 100));
 			Destroy (gameObject);
 		}
 	}

@@ -33,13 +33,14 @@ public class Enemy_14 : MonoBehaviour
         vec.x = (-Mathf.Cos(_cnt)) * 0.05f;
         vec.y = (-Mathf.Sin(_cnt)) * 0.05f;
         _cnt +=  _cnt_0;
-        // On an exact 1 or 0, _cnt_0 reverses sign and shrinks to one hundredth of its size.
-        if (_cnt == 1)
+        // Past 1 (or below 0), _cnt_0 reverses sign and shrinks a hundredfold each frame, so the turn
+        // stops there.
+        if (_cnt >= 1)
         {
            
             _cnt_0 *= -0.01f;
         }
-        if (_cnt == 0)
+        if (_cnt <= 0)
         {
            
             _cnt_0 *= -0.01f;

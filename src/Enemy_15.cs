@@ -33,12 +33,12 @@ public class Enemy_15 : MonoBehaviour
         vec.x = (-Mathf.Sin(_cnt)) * 0.05f;
         vec.y = (-Mathf.Cos(_cnt)) * 0.05f;
         _cnt += _cnt_0;
-        if(_cnt == 1)
+        if(_cnt >= 1)
         {
            
             _cnt_0 *= -0.01f;
         }
-        if (_cnt == 0)
+        if (_cnt <= 0)
         {
            
             _cnt_0 *= -0.01f;

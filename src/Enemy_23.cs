@@ -95,12 +95,10 @@ public class Enemy_23 : MonoBehaviour {
 		if(hp <= 0)
 		{
 			Instantiate(effect03,transform.position,transform.rotation);
-			// The bonus here is read before the combo counter is set to 240, so it scales with
-			// whatever count remained.
 			Player.score += _score;
 			Player._comb++;
-			Player.score += (int)(_score * (1 + Player._comb_cnt / 100));
 			Player._comb_cnt = 240;
+			Player.score += (int)(_score * (1 + Player._comb_cnt / 100));
 			//この敵を破壊
 			Destroy(gameObject);
 		}

@@ -45,4 +45,38 @@ public class WaveTests : GameTest
 		Do("wait 242");
 		Assert.Equal(0, Player._comb);
 	}
+
+	[Theory]
+	[InlineData("Stage_00", 1, "Enemy_02", 220)]
+	[InlineData("Stage_02", 0, "Enemy_23", 1540)]
+	public void AKillGivesTheFullComboBonusWhateverTimeTheComboHadLeft(string stage, int wave, string enemy, int points)
+	{
+		Start(stage);
+		Emitter emitter = Find("Emitter").GetComponent<Emitter>();
+		emitter.waves = new[] { emitter.waves[wave] };
+		Do("wait 1", "press Start", "wait 1");
+		// Away from its wave, so that the blast meets it alone.
+		Transform target = Find(enemy).transform;
+		target.position = new Vector3(0f, 40f, 20f);
+		Object.Instantiate(Find("Player").GetComponent<Player>().bomb.GetComponent<Bomb>().bigban, target.position, Quaternion.identity);
+		Do("wait 2");
+		// _score plus _score * (1 + 240 / 100), with no kill before it and the combo's timer at 0.
+		Assert.Equal(points, Player.score);
+	}
+
+	[Theory]
+	[InlineData("Enemy_14")]
+	[InlineData("Enemy_15")]
+	public void CurvingEnemyTurnsOnceThenFliesOnInsteadOfCirclingBack(string enemy)
+	{
+		Start("Stage_01");
+		Emitter emitter = Find("Emitter").GetComponent<Emitter>();
+		emitter.waves = new[] { emitter.waves[1] };
+		Do("wait 1", "press Start", "wait 1");
+		Transform curving = Find(enemy).transform;
+		Vector3 start = curving.position;
+		// A full circle at 0.01 radians a frame takes 628 frames.
+		Do("wait 628");
+		Assert.True((curving.position - start).magnitude > 20f, enemy + " came back to " + curving.position);
+	}
 }
