@@ -144,7 +144,7 @@ public class Player : MonoBehaviour
 		}
 		m_Cur.z = 5;
 		rot = m_Cur - m_Pos;
-		transform.LookAt(rot); 
+		transform.LookAt(transform.position + rot); 
 		// The bomb needs the full gauge of 500; it refills by 1 per frame, so 500 frames after
 		// each use.
 		if(Double_Click() && _Bomb == 500)

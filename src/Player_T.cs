@@ -103,7 +103,7 @@ public class Player_T : MonoBehaviour {
 		
 		m_Cur.z = 5;
 		rot = m_Cur - m_Pos;
-		transform.LookAt (rot); // プレイヤーを進行方向へ
+		transform.LookAt (transform.position + rot); // プレイヤーを進行方向へ
 
 		// Double_Click is evaluated first so its countdown ticks every frame even when the gauge
 		// is not full.

@@ -64,6 +64,15 @@ public abstract class GameTest : IDisposable
 		Assert.False(target, name + " still stands");
 	}
 
+	/// <summary>The player faces the cursor's point 5 units ahead of the camera's plane.</summary>
+	protected static void AssertPlayerFacesTheCursor(float x, float y)
+	{
+		Transform player = Find("Player").transform;
+		Vector3 cursor = Find("Main Camera").camera.ScreenToWorldPoint(new Vector3(x, y, 5f));
+		cursor.z = 5f;
+		Assert.Equal((cursor - player.position).normalized.ToString(), player.forward.ToString());
+	}
+
 	/// <summary>Clicks a dialogue on until it is over, up to the frame on which it ends.</summary>
 	protected static void ClickThrough(Func<bool> talking)
 	{

@@ -23,7 +23,7 @@ public class PlayerTests : GameTest
 	}
 
 	[Fact]
-	public void RightButtonMovesThePlayerATenthOfTheGapTowardTheCursor()
+	public void RightButtonMovesThePlayerATenthOfTheGapTowardTheCursorWhichItFaces()
 	{
 		Start("Stage_00");
 		Do("wait 1", "press Start", "mouse 768 384", "hold right", "wait 1");
@@ -31,6 +31,7 @@ public class PlayerTests : GameTest
 		Assert.Equal((cursor / 10f).ToString(), Find("Player").transform.position.ToString());
 		Do("wait 100");
 		Assert.Equal(cursor.ToString(), Find("Player").transform.position.ToString());
+		AssertPlayerFacesTheCursor(768f, 384f);
 	}
 
 	[Fact]

@@ -54,6 +54,7 @@ public class TutorialTests : GameTest
 		ClickThrough(2);
 		Do("hold right", "wait 30", "release right");
 		Assert.NotEqual(Vector3.zero.ToString(), player.position.ToString());
+		AssertPlayerFacesTheCursor(768f, 384f);
 		Do("click", "wait 2", "click");
 		Assert.Equal(0f, Find("BomBar_T").GetComponent<UISprite>().fillAmount, 2);
 		Do("wait 25");
