@@ -336,6 +336,7 @@ public static class Scenes
 		create.pop_enemy = Enemy(typeof(Enemy_01), Vector3.zero, Prefab("Pop"));
 		create.pop_Interval = 300;
 		create.Start_Poped = 2;
+		create.max_Pop_Count = 6;
 		Add<Endless_Score>(Obj("Endless_Score", Vector3.zero));
 		Add<HiscoreE>(Label("Hiscore").gameObject);
 		Add<Result>(GameObject.Find("Score"));

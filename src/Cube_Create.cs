@@ -29,7 +29,7 @@ public class Cube_Create : MonoBehaviour
 			_pos = new Vector3(x , 0 , z);
 			_pos += this.transform.position;
 			GameObject gameObject = Instantiate(pop_enemy, _pos, Quaternion.identity) as GameObject;
-			// Only the start-up spawns are counted here.
+			// Start-up spawns count toward max_Pop_Count, as the ones in Update do.
 			_Count ++;
 		}
 		
@@ -39,13 +39,14 @@ public class Cube_Create : MonoBehaviour
 	int Update ()
 	{
 		//一定間隔で一定数敵をポップを作成する
-		if(pop_Interval < _interval)
+		if(pop_Interval < _interval && _Count < max_Pop_Count)
 		{
 			float x = Random.Range(transform.localScale.x/-2, transform.localScale.x/2);
 			float z = Random.Range(transform.localScale.z/-2, transform.localScale.z/2);
 			Vector3 _pos = new Vector3(x , 0 , z);
 			_pos += this.transform.position;
 			GameObject gameObject = Instantiate(pop_enemy, _pos, Quaternion.identity) as GameObject;
+			_Count ++;
 			_interval = 0;
 			
 		}

@@ -27,6 +27,20 @@ public class EndlessTests : GameTest
 	}
 
 	[Fact]
+	public void CubeCreateStopsPoppingAtItsMaximumCount()
+	{
+		Start("Endless");
+		Do("wait 1", "press Start");
+		var popped = new System.Collections.Generic.HashSet<GameObject>();
+		for (int i = 0; i < 300; i++)
+		{
+			popped.UnionWith(Engine.Live().FindAll(go => go.name == "Enemy_01(Clone)"));
+			Do("wait 10");
+		}
+		Assert.Equal(Find("Cube_Create").GetComponent<Cube_Create>().max_Pop_Count, popped.Count);
+	}
+
+	[Fact]
 	public void GameOverShowsTheScoreAndTitleSavesOnlyAHigherEndlessScore()
 	{
 		Start("Endless");
