@@ -87,6 +87,8 @@ public class Boss02 : MonoBehaviour {
 	}
 
 	void OnTriggerEnter(Collider col){
+		// Killed already; Destroy waits for the end of the frame, so score it once.
+		if (hp <= 0) return;
 		if (col.gameObject.CompareTag("Player_Bullet")) {
 			Bullet bule = col.gameObject.GetComponent<Bullet>();
 			Instantiate(effect00, transform.position, transform.rotation);
@@ -109,8 +111,6 @@ public class Boss02 : MonoBehaviour {
 			hp -= slash.Damege;
 		}
 		
-		// Score is added once because the object is destroyed, though later triggers in the same
-		// frame can still run.
 		if (hp <= 0) {
 			Destroy (gameObject);
 			Instantiate(effect03, transform.position, transform.rotation);

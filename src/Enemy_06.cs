@@ -54,6 +54,8 @@ public class Enemy_06 : MonoBehaviour {
 	
 	
 	void OnTriggerEnter(Collider col){
+		// Killed already; Destroy waits for the end of the frame, so score it once.
+		if (hp <= 0) return;
 		if (col.gameObject.CompareTag("Player_Bullet")) {
 			Bullet bule = col.gameObject.GetComponent<Bullet>();
 			Instantiate(effect00, transform.position, transform.rotation);

@@ -49,6 +49,8 @@ public class Enemy_11 : MonoBehaviour
     }
     void OnTriggerEnter(Collider col)
     {
+        // Killed already; Destroy waits for the end of the frame, so score it once.
+        if (hp <= 0) return;
 
         // Player bullets are destroyed on hit; slashes and bombs are left in place.
         if (col.gameObject.CompareTag("Player_Bullet"))

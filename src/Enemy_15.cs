@@ -59,6 +59,8 @@ public class Enemy_15 : MonoBehaviour
     }
     void OnTriggerEnter(Collider col)
     {
+        // Killed already; Destroy waits for the end of the frame, so score it once.
+        if (hp <= 0) return;
 
         if (col.gameObject.CompareTag("Player_Bullet"))
         {

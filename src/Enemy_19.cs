@@ -41,6 +41,8 @@ public class Enemy_19 : MonoBehaviour
     }
     void OnTriggerEnter(Collider col)
     {
+        // Killed already; Destroy waits for the end of the frame, so score it once.
+        if (hp <= 0) return;
 
         // Player bullets are destroyed on contact after their damage is read.
         if (col.gameObject.CompareTag("Player_Bullet"))

@@ -38,6 +38,8 @@ public class Enemy_28 : MonoBehaviour {
 	/// </summary>
 	void OnTriggerEnter(Collider col)
 	{
+		// Killed already; Destroy waits for the end of the frame, so score it once.
+		if(hp <= 0) return;
 		//弾に当たったら
 		if(col.gameObject.CompareTag("Player_Bullet"))
 		{

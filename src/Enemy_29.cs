@@ -54,6 +54,8 @@ public class Enemy_29 : MonoBehaviour {
 	/// </summary>
 	void OnTriggerEnter(Collider col)
 	{
+		// Killed already; Destroy waits for the end of the frame, so score it once.
+		if(hp <= 0) return;
 		if(col.gameObject.CompareTag("Player_Bullet"))
 		{
 			Bullet _bullet = col.GetComponent<Bullet>();

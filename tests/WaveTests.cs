@@ -40,8 +40,8 @@ public class WaveTests : GameTest
 			Assert.True(Player.score > score);
 			Assert.True(Player._comb > combo);
 		}
-		// A dying enemy that meets another collider in the same step scores again.
-		Assert.True(Player._comb >= enemies.Count);
+		// Each enemy scores once, even one that meets another collider in the step it dies.
+		Assert.Equal(enemies.Count, Player._comb);
 		Do("wait 242");
 		Assert.Equal(0, Player._comb);
 	}
