@@ -115,7 +115,7 @@ public class SpriteE0 : MonoBehaviour {
 			}else
 			{
 				_Cnt--;
-				transform.localPosition = new Vector3( -250, _Cnt/2, 0);
+				transform.localPosition = new Vector3( -250, 10f*_Cnt/2f, 0);
 			}
 		}
 	}

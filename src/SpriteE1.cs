@@ -56,7 +56,7 @@ public class SpriteE1 : MonoBehaviour {
 			}else
 			{
 				_Cnt--;
-				transform.localPosition = new Vector3( 250, _Cnt/2, 0);
+				transform.localPosition = new Vector3( 250, 10f*_Cnt/2f, 0);
 			}
 		}
 	}

@@ -123,8 +123,7 @@ public class Sprite_10 : MonoBehaviour
 			}
 			
 		}
-		// Lowering uses _Cnt / 2 without the factor 10, so y drops from 25 to 2 at _Cnt 4, then to
-		// 0.
+		// Lowering steps back down the same way: y goes 20, 15 ... 0.
 		if(_Move == 2)
 		{
 			if(_Cnt <= 0)
@@ -135,7 +134,7 @@ public class Sprite_10 : MonoBehaviour
 			else
 			{
 				_Cnt --;
-				transform.localPosition = new Vector3(-250f, (_Cnt)/2, 0f);
+				transform.localPosition = new Vector3(-250f, (10 * _Cnt)/2, 0f);
 			}
 		}
 		

@@ -123,8 +123,8 @@ public class Sprite_20 : MonoBehaviour {
 				
 			}else{
 				_Cnt--;
-				// Integer division: _Cnt 4 gives y 2.
-				transform.localPosition = new Vector3(-250,(_Cnt)/2 ,0);
+				// Steps down as it rose: _Cnt 4 gives y 20.
+				transform.localPosition = new Vector3(-250,(_Cnt*10/2) ,0);
 			}
 			
 		}	

@@ -72,7 +72,7 @@ public class Sprite_21 : MonoBehaviour {
 				
 			}else{
 				_Cnt--;
-				transform.localPosition = new Vector3(250,(_Cnt)/2 ,0);
+				transform.localPosition = new Vector3(250,(_Cnt*10/2) ,0);
 			}
 			
 		}

@@ -60,7 +60,7 @@ public class Sprite_S1 : MonoBehaviour {
 				
 			}else{
 				_Cnt--;
-				transform.localPosition = new Vector3(250f,(_Cnt)/2 ,0);
+				transform.localPosition = new Vector3(250f,(_Cnt*10/2) ,0);
 			}
 			
 		}

@@ -65,8 +65,8 @@ public class sprite_11 : MonoBehaviour
 			else
 			{
 				_Cnt --;
-				// When lowering y is _Cnt / 2, e.g. 2 at _Cnt 4.
-				transform.localPosition = new Vector3(250f, (_Cnt)/2, 0f);
+				// Steps down as it rose, e.g. 20 at _Cnt 4.
+				transform.localPosition = new Vector3(250f, (10 * _Cnt)/2, 0f);
 			}
 		}
 		
