@@ -23,6 +23,7 @@ public class Continue_02 : MonoBehaviour {
 			}
 			if(GUI.Button(new Rect(Screen.width/2 - 60 ,Screen.height/2 + 30 , 120f, 30f), "Title")){
 			Game_States.sinkou = 0;
+			Player.score = 0;
 			Application.LoadLevel("Title");
 			}
 		}
