@@ -8,6 +8,9 @@ public class WaveTests : GameTest
 {
 	static readonly string[] turrets = { "Enemy", "Enemy_00", "Enemy_16", "Enemy_19", "Enemy_29", "Enemy_30" };
 
+	/// <summary>The player's bomb blast prefab, which kills what it meets.</summary>
+	static GameObject Blast() { return Find("Player").GetComponent<Player>().bomb.GetComponent<Bomb>().bigban; }
+
 	[Theory]
 	[InlineData("Stage_00")]
 	[InlineData("Stage_01")]
@@ -29,7 +32,7 @@ public class WaveTests : GameTest
 		foreach (KeyValuePair<GameObject, Vector3> e in enemies)
 			Assert.True(System.Array.IndexOf(turrets, e.Key.name) >= 0 || e.Key.transform.position.ToString() != e.Value.ToString(), e.Key.name + " stood still");
 
-		GameObject blast = Find("Player").GetComponent<Player>().bomb.GetComponent<Bomb>().bigban;
+		GameObject blast = Blast();
 		foreach (GameObject enemy in enemies.Keys)
 		{
 			if (!enemy) continue;
@@ -58,7 +61,7 @@ public class WaveTests : GameTest
 		// Away from its wave, so that the blast meets it alone.
 		Transform target = Find(enemy).transform;
 		target.position = new Vector3(0f, 40f, 20f);
-		Object.Instantiate(Find("Player").GetComponent<Player>().bomb.GetComponent<Bomb>().bigban, target.position, Quaternion.identity);
+		Object.Instantiate(Blast(), target.position, Quaternion.identity);
 		Do("wait 2");
 		// _score plus _score * (1 + 240 / 100), with no kill before it and the combo's timer at 0.
 		Assert.Equal(points, Player.score);
