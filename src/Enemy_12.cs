@@ -29,10 +29,10 @@ public class Enemy_12 : MonoBehaviour
 
         // Repeating this while x stays at or below -3 sets the same values, so the turn happens
         // once.
-        if ((double)transform.position.x <= -3f)
+        if (transform.position.x <= -3f)
         {
             vec.x = 0.01f;
-            vec.z = -0.02f; ;
+            vec.z = -0.02f;
         }
         // From x 0 the sweep takes 75 frames at 0.04 per frame.
         transform.position += vec;

@@ -27,10 +27,10 @@ public class Enemy_13 : MonoBehaviour
     {
 
         // From x 0 this is reached after 75 frames at 0.04 per frame.
-        if ((double)transform.position.x >= 3f)
+        if (transform.position.x >= 3f)
         {
             vec.x = -0.01f;
-            vec.z = -0.02f; ;
+            vec.z = -0.02f;
         }
         transform.position += vec;
 

@@ -13,7 +13,7 @@ public class Slash : MonoBehaviour
 		Ray ray = GameObject.Find ("Main Camera").camera.ScreenPointToRay(Input.mousePosition);
 
 		//衝突した座標から弾が行く方向を決める。
-		Vector3 dir = (Vector3)ray.direction.normalized;
+		Vector3 dir = ray.direction.normalized;
 
 		//決まった座標と決まった方向と決まった弾速で弾が飛ぶ
 		transform.rigidbody.velocity = dir * speed ;
