@@ -28,7 +28,7 @@ public class Cube_Create : MonoBehaviour
 			float z = Random.Range(transform.localScale.z/-2, transform.localScale.z/2);
 			_pos = new Vector3(x , 0 , z);
 			_pos += this.transform.position;
-			GameObject gameObject = Instantiate(pop_enemy, _pos, Quaternion.identity) as GameObject;
+			Instantiate(pop_enemy, _pos, Quaternion.identity);
 			// Start-up spawns count toward max_Pop_Count, as the ones in Update do.
 			_Count ++;
 		}
@@ -45,7 +45,7 @@ public class Cube_Create : MonoBehaviour
 			float z = Random.Range(transform.localScale.z/-2, transform.localScale.z/2);
 			Vector3 _pos = new Vector3(x , 0 , z);
 			_pos += this.transform.position;
-			GameObject gameObject = Instantiate(pop_enemy, _pos, Quaternion.identity) as GameObject;
+			Instantiate(pop_enemy, _pos, Quaternion.identity);
 			_Count ++;
 			_interval = 0;
 			

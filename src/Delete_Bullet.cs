@@ -19,7 +19,7 @@ public class Delete_Bullet : MonoBehaviour
 		// One delete area per entry into state 3 or 6; states 4 and 7 re-arm it.
 		if(Game_States.sinkou == 3 && set)
 		{
-			GameObject gameObject = (GameObject)Instantiate(delete_Area, transform.position, transform.rotation);
+			Instantiate(delete_Area, transform.position, transform.rotation);
 			set = false;
 		}
 		if(Game_States.sinkou == 4)
@@ -29,7 +29,7 @@ public class Delete_Bullet : MonoBehaviour
 		
 		if(Game_States.sinkou == 6 && set)
 		{
-			GameObject gameObject2 = (GameObject)Instantiate(delete_Area, transform.position, transform.rotation);
+			Instantiate(delete_Area, transform.position, transform.rotation);
 			set = false;
 			Debug.Log("ABC");
 		}

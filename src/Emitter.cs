@@ -22,8 +22,6 @@ IEnumerator Start () {
   for (; ; ) {
     GameObject wave = (GameObject)Instantiate(waves[currentWave], transform.position,Quaternion.identity); 
 	
-	Enemy enemy = wave.GetComponent<Enemy> ();
-	
     wave.transform.parent = this.transform;
     // Children are the enemies; they detach only by being destroyed.
     while (wave.transform.childCount != 0) {
