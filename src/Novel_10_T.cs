@@ -16,22 +16,22 @@ public class Novel_10_T : MonoBehaviour {
 		// 8 in Start.
 		if (Game_States_T.sinkou == 7) {
 			Game_States_T.sinkou = 8;
-			GameObject obj3 = (GameObject)Instantiate(novel, transform.position, transform.rotation);
-			obj3.transform.parent = this.transform;
+			GameObject dialogue = (GameObject)Instantiate(novel, transform.position, transform.rotation);
+			dialogue.transform.parent = this.transform;
 			// Setting parent keeps world scale, so local scale is reset to 1 afterwards.
-			obj3.transform.localScale = new Vector3(1,1,1);
+			dialogue.transform.localScale = new Vector3(1,1,1);
 		}
 		if (Game_States_T.sinkou == 4) {
 			Game_States_T.sinkou = 5;
-			GameObject obj3 = (GameObject)Instantiate(novel, transform.position, transform.rotation);
-			obj3.transform.parent = this.transform;
-			obj3.transform.localScale = new Vector3(1,1,1);
+			GameObject dialogue = (GameObject)Instantiate(novel, transform.position, transform.rotation);
+			dialogue.transform.parent = this.transform;
+			dialogue.transform.localScale = new Vector3(1,1,1);
 		}	
 		if (Game_States_T.sinkou == 1) {
 			Game_States_T.sinkou = 2;
-			GameObject obj3 = (GameObject)Instantiate(novel, transform.position, transform.rotation);
-			obj3.transform.parent = this.transform;
-			obj3.transform.localScale = new Vector3(1,1,1);
+			GameObject dialogue = (GameObject)Instantiate(novel, transform.position, transform.rotation);
+			dialogue.transform.parent = this.transform;
+			dialogue.transform.localScale = new Vector3(1,1,1);
 		}	
 	}
 }

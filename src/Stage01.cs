@@ -8,8 +8,8 @@ public class Stage01 : MonoBehaviour
 	{
 		// Repeat keeps the offset in 0 to 1, e.g. 3 s at -0.5 gives 0.5; sharedMaterial scrolls
 		// every renderer using it.
-		float xxx = Mathf.Repeat (Time.time * speed, 1);
-		Vector2 ss = new Vector2 (0, xxx);
-		renderer.sharedMaterial.SetTextureOffset ("_MainTex", ss);
+		float y = Mathf.Repeat (Time.time * speed, 1);
+		Vector2 offset = new Vector2 (0, y);
+		renderer.sharedMaterial.SetTextureOffset ("_MainTex", offset);
 	}
 }
