@@ -9,8 +9,7 @@ public class BomBar_T : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		int Bomb = Player_T._Bomb;
 		// 500f forces float division. For example, 250 bombs gives half a bar.
-		hpMeter.fillAmount = Bomb / 500f;
+		hpMeter.fillAmount = Player_T._Bomb / 500f;
 	}
 }

@@ -13,9 +13,7 @@ public class BombBar: MonoBehaviour
 	// Update is called once per frame
 	void Update()
 	{
-		float _HP00 = Player._Bomb;
-
-		// The float local keeps the division fractional, e.g. 250 / 500 = 0.5.
-		hpMeter.fillAmount = _HP00 / 500;
+		// Dividing by 500f keeps the fraction, e.g. 250 gives 0.5.
+		hpMeter.fillAmount = Player._Bomb / 500f;
 	}
 }

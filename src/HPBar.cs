@@ -15,9 +15,7 @@ public class HPBar: MonoBehaviour
 	void Update()
 	{
 
-		int _HP00 = Player._HP;
-
 		// Dividing by 100f keeps the fraction, e.g. 40 HP gives 0.4.
-		hpMeter.fillAmount = _HP00 / 100f;
+		hpMeter.fillAmount = Player._HP / 100f;
 	}
 }

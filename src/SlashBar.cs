@@ -14,9 +14,7 @@ public class SlashBar: MonoBehaviour
 	// Update is called once per frame
 	void Update()
 	{
-		int _HP00 = Player._Slash;
-
 		// Dividing by 300f keeps the fraction, e.g. 150 gives 0.5.
-		hpMeter.fillAmount = _HP00 / 300f;
+		hpMeter.fillAmount = Player._Slash / 300f;
 	}
 }

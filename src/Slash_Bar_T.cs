@@ -11,9 +11,7 @@ public class Slash_Bar_T : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		int num = Player_T._Slash;
-
 		// Float divisor keeps fractions; 150 of 300 fills half the bar.
-		hpMeter.fillAmount = num/300.0f;
+		hpMeter.fillAmount = Player_T._Slash/300.0f;
 	}
 }
