@@ -1,4 +1,4 @@
-// Job 6 (and Game_States): the boss, its bar and gauge, the dialogues before and after it, the
+// The boss, with Game_States: its bar and gauge, the dialogues before and after it, the
 // shots cleared as a dialogue opens, and the stage's end.
 using UnityEngine;
 using Xunit;

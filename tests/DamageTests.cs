@@ -1,4 +1,4 @@
-// Job 7 (and Damege_Zone): enemies that get past the player, game over, Continue, Title and Pause.
+// Losing, with Damege_Zone: enemies that get past the player, game over, Continue, Title and Pause.
 using UnityEngine;
 using Xunit;
 

@@ -1,4 +1,4 @@
-// Jobs 3 and 10: the opening dialogue, the ending dialogue and the credits.
+// The opening dialogue, the ending dialogue and the credits.
 using UnityEngine;
 using Xunit;
 

@@ -1,4 +1,4 @@
-// Job 8 (and Result): Endless: waves that loop, enemies popped by Cube_Create, game over with the
+// Endless, with Result: waves that loop, enemies popped by Cube_Create, game over with the
 // score on the score label, and a higher endless score saved on the way to the title.
 using UnityEngine;
 using Xunit;

@@ -1,4 +1,4 @@
-// Job 4: playing a stage: the start button, moving, shooting, the bomb, the slash, the gauges and
+// Playing a stage: the start button, moving, shooting, the bomb, the slash, the gauges and
 // bars, the target marker, being hit and the scrolling background.
 using UnityEngine;
 using Xunit;

@@ -1,4 +1,4 @@
-// Job 11: the public calls that other objects make: UIEvent's button handler, the emitter's boss
+// The public calls that other objects make: UIEvent's button handler, the emitter's boss
 // flag and the player's score and HP.
 using System.IO;
 using UnityEngine;

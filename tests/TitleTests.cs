@@ -1,4 +1,4 @@
-// Jobs 1 and 2: the title menu, its fade, UI scaling and the high scores on screen.
+// The title menu, its fade, UI scaling and the high scores on screen.
 using System.IO;
 using UnityEngine;
 using Xunit;

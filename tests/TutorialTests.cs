@@ -1,4 +1,4 @@
-// Job 9: the tutorial: three lessons opened by Novel_10_T and closed by Novel_T, timed practice
+// The tutorial: three lessons opened by Novel_10_T and closed by Novel_T, timed practice
 // between them, Player_T with its bars and weapons, and Continue_T's Title.
 using UnityEngine;
 using Xunit;

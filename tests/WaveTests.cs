@@ -1,4 +1,4 @@
-// Job 5: the enemy waves of every stage: each enemy class moves and fires in its pattern and,
+// The enemy waves of every stage: each enemy class moves and fires in its pattern and,
 // killed, adds its score and combo, which lapses when no kill follows.
 using System.Collections.Generic;
 using UnityEngine;
