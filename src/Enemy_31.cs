@@ -19,10 +19,7 @@ public class Enemy_31 : MonoBehaviour {
 	public int hp = 10;
 	public int _score = 50;
 
-	/// <summary>
-	/// Vector2.zero converts implicitly to a Vector3 with z = 0, so this starts as a zero vector.
-	/// </summary>
-	Vector3 vec = Vector2.zero;
+	Vector3 vec = Vector3.zero;
 
 	void Start () 
 	{
